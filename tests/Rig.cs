@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using HelloWorld;
+
+/// <summary>
+/// The program as a user drives it: a shown Main, its buttons pressed, and the message boxes that
+/// jobs end in closed by a timer, with their text kept in Messages.
+/// </summary>
+sealed class Rig : IDisposable
+{
+    public readonly Main Main = new Main();
+    public readonly List<string> Messages = new List<string>();
+    readonly System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
+
+    public Rig()
+    {
+        closer.Tick += (sender, e) =>
+        {
+            foreach (Form form in Application.OpenForms)
+            {
+                if (form.GetType().Name == "MessageBoxForm")
+                {
+                    Messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+                    form.Close();
+                    return;
+                }
+            }
+        };
+        closer.Start();
+        Main.Show();
+    }
+
+    public static T Get<T>(Form form, string name) where T : Control
+    {
+        return (T)form.Controls.Find(name, true)[0];
+    }
+
+    public static void Click(Form form, string name)
+    {
+        Get<Button>(form, name).PerformClick();
+    }
+
+    /// <summary>Lets the windows' timers run for the given time.</summary>
+    public static void Pump(int milliseconds)
+    {
+        DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+        while (DateTime.Now < end)
+        {
+            Application.DoEvents();
+            Thread.Sleep(10);
+        }
+    }
+
+    /// <summary>Shows a Parameter window on Main, so that its Load reads the sensor.</summary>
+    public Parameter OpenParameter()
+    {
+        Parameter parameter = new Parameter(Main);
+        parameter.Show();
+        return parameter;
+    }
+
+    public void Dispose()
+    {
+        closer.Dispose();
+        Main.sp.Close();
+        Main.Dispose();
+    }
+}
