@@ -18,4 +18,18 @@ public class MainTests
             parameter.Dispose();
         }
     }
+
+    [Fact]
+    public void OpeningThePortShowsTheLiveReading()
+    {
+        using (Rig rig = new Rig())
+        {
+            rig.Open("1", "50=34");
+            Rig.Pump(1500);
+
+            Assert.True(rig.Main.isOpen);
+            Assert.Empty(rig.Messages);
+            Assert.Equal("1200", Rig.Get<System.Windows.Forms.Label>(rig.Main, "reading_label").Text);
+        }
+    }
 }

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -7,13 +9,16 @@ using HelloWorld;
 
 /// <summary>
 /// The program as a user drives it: a shown Main, its buttons pressed, and the message boxes that
-/// jobs end in closed by a timer, with their text kept in Messages.
+/// jobs end in closed by a timer, with their text kept in Messages. Open puts the sensor stand-in
+/// on the line through a socat pty pair.
 /// </summary>
 sealed class Rig : IDisposable
 {
     public readonly Main Main = new Main();
     public readonly List<string> Messages = new List<string>();
     readonly System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
+    Process socat, sensor;
+    string dir;
 
     public Rig()
     {
@@ -31,6 +36,29 @@ sealed class Rig : IDisposable
         };
         closer.Start();
         Main.Show();
+    }
+
+    static Process Start(string program, string arguments, bool output)
+    {
+        return Process.Start(new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = output });
+    }
+
+    /// <summary>
+    /// Starts socat and the stand-in with its ADDR=VALUE arguments, then types the port and the
+    /// given ID into Main and presses Open.
+    /// </summary>
+    public void Open(string id, params string[] sensorArguments)
+    {
+        dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        socat = Start("socat", "pty,raw,echo=0,link=" + dir + "/app pty,raw,echo=0,link=" + dir + "/device", false);
+        while (!File.Exists(dir + "/device")) Thread.Sleep(50);
+        string standIn = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SensorStandIn.exe");
+        sensor = Start("mono", standIn + " " + dir + "/device " + string.Join(" ", sensorArguments), true);
+        sensor.StandardOutput.ReadLine();
+        Get<ComboBox>(Main, "cbxPort").Text = dir + "/app";
+        Get<TextBox>(Main, "ID_textbox").Text = id;
+        Click(Main, "buttonopen");
     }
 
     public static T Get<T>(Form form, string name) where T : Control
@@ -67,5 +95,11 @@ sealed class Rig : IDisposable
         closer.Dispose();
         Main.sp.Close();
         Main.Dispose();
+        if (sensor != null)
+        {
+            sensor.Kill();
+            socat.Kill();
+            Directory.Delete(dir, true);
+        }
     }
 }
