@@ -35,6 +35,7 @@ namespace HelloWorld
             this.label22 = new System.Windows.Forms.Label();
             this.button2 = new System.Windows.Forms.Button();
             this.button3 = new System.Windows.Forms.Button();
+            this.button4 = new System.Windows.Forms.Button();
             this.SN_label = new System.Windows.Forms.Label();
             this.FW_label = new System.Windows.Forms.Label();
             this.cbxBaudRate = new System.Windows.Forms.ComboBox();
@@ -205,6 +206,16 @@ namespace HelloWorld
             this.button3.UseVisualStyleBackColor = true;
             this.button3.Click += new System.EventHandler(this.button3_Click);
             // 
+            // button4
+            // 
+            this.button4.Location = new System.Drawing.Point(386, 367);
+            this.button4.Name = "button4";
+            this.button4.Size = new System.Drawing.Size(75, 23);
+            this.button4.TabIndex = 225;
+            this.button4.Text = "Factory ID";
+            this.button4.UseVisualStyleBackColor = true;
+            this.button4.Click += new System.EventHandler(this.button4_Click);
+            // 
             // SN_label
             // 
             this.SN_label.AutoSize = true;
@@ -319,6 +330,7 @@ namespace HelloWorld
             // caltimer
             // 
             this.caltimer.Interval = 1000;
+            this.caltimer.Tick += new System.EventHandler(this.caltimer_Tick);
             // 
             // Parameter
             // 
@@ -337,6 +349,7 @@ namespace HelloWorld
             this.Controls.Add(this.label24);
             this.Controls.Add(this.FW_label);
             this.Controls.Add(this.SN_label);
+            this.Controls.Add(this.button4);
             this.Controls.Add(this.button3);
             this.Controls.Add(this.button2);
             this.Controls.Add(this.Device_ID_textbox);
@@ -381,6 +394,7 @@ namespace HelloWorld
         private System.Windows.Forms.Label label22;
         private System.Windows.Forms.Button button2;
         private System.Windows.Forms.Button button3;
+        private System.Windows.Forms.Button button4;
         private System.Windows.Forms.Label SN_label;
         private System.Windows.Forms.Label FW_label;
         private System.Windows.Forms.ComboBox cbxBaudRate;

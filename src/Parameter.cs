@@ -733,6 +733,13 @@ namespace HelloWorld
         #region calibration 123
         private void caltimer_Tick(object sender, EventArgs e)
         {
+            count--;
+            label_cal.Text = count.ToString();
+            if (count == 0)
+            {
+                caltimer.Enabled = false;
+                button2.Enabled = true;
+            }
         }
         #endregion
 
