@@ -9,6 +9,122 @@ public class ParameterTests
         return Rig.Get<Control>(form, name).Text;
     }
 
+    [Theory]
+    [InlineData("46=9", "H2S")]
+    [InlineData("46=41", "xx")]
+    public void OpeningReadsTheSensor(string type, string shown)
+    {
+        using (Rig rig = new Rig())
+        {
+            rig.Open("1", type, "42=0x0121", "44=0x020A", "50=77", "80=4");
+            Parameter parameter = rig.OpenParameter();
+
+            Assert.Empty(rig.Messages);
+            Assert.Equal(shown, Text(parameter, "type_lable"));
+            Assert.Equal("GS-2026-0042", Text(parameter, "SN_label").TrimEnd('\0'));
+            Assert.Equal("2.10", Text(parameter, "FW_label"));
+            Assert.Equal("9600", Text(parameter, "cbxBaudRate"));
+            Assert.Equal("33", Text(parameter, "addr_textbox"));
+            Assert.Equal("1", Text(parameter, "Device_ID_textbox"));
+            Assert.Equal("0.05", Text(parameter, "s_textBox"));
+            Assert.Equal("77", Text(parameter, "base_textbox"));
+        }
+    }
+
+    [Fact]
+    public void ReadBringsBackTheSensorValues()
+    {
+        using (Rig rig = new Rig())
+        {
+            rig.Open("1");
+            Parameter parameter = rig.OpenParameter();
+            Rig.Get<TextBox>(parameter, "s_textBox").Text = "9";
+            Rig.Get<TextBox>(parameter, "base_textbox").Text = "1";
+
+            Rig.Click(parameter, "buttonread");
+
+            Assert.Equal(new[] { "Read Complete" }, rig.Messages);
+            Assert.Equal("0.05", Text(parameter, "s_textBox"));
+            Assert.Equal("100", Text(parameter, "base_textbox"));
+        }
+    }
+
+    static void EditAndWrite(Parameter parameter)
+    {
+        Rig.Get<TextBox>(parameter, "Device_ID_textbox").Text = "9";
+        Rig.Get<TextBox>(parameter, "addr_textbox").Text = "40";
+        Rig.Get<TextBox>(parameter, "s_textBox").Text = "0.07";
+        Rig.Get<TextBox>(parameter, "base_textbox").Text = "55";
+        Rig.Get<ComboBox>(parameter, "cbxBaudRate").SelectedIndex = 3;
+        Rig.Click(parameter, "buttonwrite");
+    }
+
+    [Fact]
+    public void WriteIsReadBackByANewWindow()
+    {
+        using (Rig rig = new Rig())
+        {
+            rig.Open("1");
+            EditAndWrite(rig.OpenParameter());
+            Parameter parameter = rig.OpenParameter();
+
+            Assert.Equal(new[] { "Write Success" }, rig.Messages);
+            Assert.Equal("9", Text(parameter, "Device_ID_textbox"));
+            Assert.Equal("40", Text(parameter, "addr_textbox"));
+            Assert.Equal("0.07", Text(parameter, "s_textBox"));
+            Assert.Equal("55", Text(parameter, "base_textbox"));
+            Assert.Equal("19200", Text(parameter, "cbxBaudRate"));
+        }
+    }
+
+    [Fact]
+    public void FactoryShowsTheStartValues()
+    {
+        using (Rig rig = new Rig())
+        {
+            rig.Open("1");
+            Parameter parameter = rig.OpenParameter();
+            EditAndWrite(parameter);
+
+            Rig.Click(parameter, "button3");
+
+            Assert.Equal("1", Text(parameter, "Device_ID_textbox"));
+            Assert.Equal("5", Text(parameter, "addr_textbox"));
+            Assert.Equal("0.05", Text(parameter, "s_textBox"));
+            Assert.Equal("100", Text(parameter, "base_textbox"));
+            Assert.Equal("115200", Text(parameter, "cbxBaudRate"));
+        }
+    }
+
+    [Fact]
+    public void ZeroCalibrationTakesTheRawSignal()
+    {
+        using (Rig rig = new Rig())
+        {
+            rig.Open("1");
+            Parameter parameter = rig.OpenParameter();
+
+            Rig.Click(parameter, "button1");
+            rig.Main.Read_04_command_60(96);
+
+            Assert.Equal(new[] { "ZERO Calibration Complete" }, rig.Messages);
+            Assert.Equal("1234", Text(parameter, "base_textbox"));
+            Assert.Equal("0", Text(rig.Main, "reading_label"));
+        }
+    }
+
+    [Fact]
+    public void WrongIdShowsReadIdError()
+    {
+        using (Rig rig = new Rig())
+        {
+            rig.Open("2");
+            rig.OpenParameter();
+
+            Assert.Equal(new[] { "Read ID Error" }, rig.Messages);
+        }
+    }
+
     [Fact]
     public void SpanCalibrationRejectsZeroAndSendsNothing()
     {
