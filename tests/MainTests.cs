@@ -14,8 +14,7 @@ public class MainTests
 
             Assert.Equal(new[] { "COM PORT open error" }, rig.Messages);
             Assert.False(rig.Main.sp.IsOpen);
-            Assert.Equal("xx", Rig.Get<System.Windows.Forms.Label>(parameter, "type_lable").Text);
-            parameter.Dispose();
+            Assert.Equal("xx", Rig.Text(parameter, "type_lable"));
         }
     }
 
@@ -29,7 +28,7 @@ public class MainTests
 
             Assert.True(rig.Main.isOpen);
             Assert.Empty(rig.Messages);
-            Assert.Equal("1200", Rig.Get<System.Windows.Forms.Label>(rig.Main, "reading_label").Text);
+            Assert.Equal("1200", Rig.Text(rig.Main, "reading_label"));
         }
     }
 }

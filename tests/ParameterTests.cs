@@ -4,11 +4,6 @@ using Xunit;
 
 public class ParameterTests
 {
-    static string Text(Form form, string name)
-    {
-        return Rig.Get<Control>(form, name).Text;
-    }
-
     [Theory]
     [InlineData("46=9", "H2S")]
     [InlineData("46=41", "xx")]
@@ -20,14 +15,14 @@ public class ParameterTests
             Parameter parameter = rig.OpenParameter();
 
             Assert.Empty(rig.Messages);
-            Assert.Equal(shown, Text(parameter, "type_lable"));
-            Assert.Equal("GS-2026-0042", Text(parameter, "SN_label").TrimEnd('\0'));
-            Assert.Equal("2.10", Text(parameter, "FW_label"));
-            Assert.Equal("9600", Text(parameter, "cbxBaudRate"));
-            Assert.Equal("33", Text(parameter, "addr_textbox"));
-            Assert.Equal("1", Text(parameter, "Device_ID_textbox"));
-            Assert.Equal("0.05", Text(parameter, "s_textBox"));
-            Assert.Equal("77", Text(parameter, "base_textbox"));
+            Assert.Equal(shown, Rig.Text(parameter, "type_lable"));
+            Assert.Equal("GS-2026-0042", Rig.Text(parameter, "SN_label").TrimEnd('\0'));
+            Assert.Equal("2.10", Rig.Text(parameter, "FW_label"));
+            Assert.Equal("9600", Rig.Text(parameter, "cbxBaudRate"));
+            Assert.Equal("33", Rig.Text(parameter, "addr_textbox"));
+            Assert.Equal("1", Rig.Text(parameter, "Device_ID_textbox"));
+            Assert.Equal("0.05", Rig.Text(parameter, "s_textBox"));
+            Assert.Equal("77", Rig.Text(parameter, "base_textbox"));
         }
     }
 
@@ -44,8 +39,8 @@ public class ParameterTests
             Rig.Click(parameter, "buttonread");
 
             Assert.Equal(new[] { "Read Complete" }, rig.Messages);
-            Assert.Equal("0.05", Text(parameter, "s_textBox"));
-            Assert.Equal("100", Text(parameter, "base_textbox"));
+            Assert.Equal("0.05", Rig.Text(parameter, "s_textBox"));
+            Assert.Equal("100", Rig.Text(parameter, "base_textbox"));
         }
     }
 
@@ -69,11 +64,11 @@ public class ParameterTests
             Parameter parameter = rig.OpenParameter();
 
             Assert.Equal(new[] { "Write Success" }, rig.Messages);
-            Assert.Equal("9", Text(parameter, "Device_ID_textbox"));
-            Assert.Equal("40", Text(parameter, "addr_textbox"));
-            Assert.Equal("0.07", Text(parameter, "s_textBox"));
-            Assert.Equal("55", Text(parameter, "base_textbox"));
-            Assert.Equal("19200", Text(parameter, "cbxBaudRate"));
+            Assert.Equal("9", Rig.Text(parameter, "Device_ID_textbox"));
+            Assert.Equal("40", Rig.Text(parameter, "addr_textbox"));
+            Assert.Equal("0.07", Rig.Text(parameter, "s_textBox"));
+            Assert.Equal("55", Rig.Text(parameter, "base_textbox"));
+            Assert.Equal("19200", Rig.Text(parameter, "cbxBaudRate"));
         }
     }
 
@@ -88,11 +83,11 @@ public class ParameterTests
 
             Rig.Click(parameter, "button3");
 
-            Assert.Equal("1", Text(parameter, "Device_ID_textbox"));
-            Assert.Equal("5", Text(parameter, "addr_textbox"));
-            Assert.Equal("0.05", Text(parameter, "s_textBox"));
-            Assert.Equal("100", Text(parameter, "base_textbox"));
-            Assert.Equal("115200", Text(parameter, "cbxBaudRate"));
+            Assert.Equal("1", Rig.Text(parameter, "Device_ID_textbox"));
+            Assert.Equal("5", Rig.Text(parameter, "addr_textbox"));
+            Assert.Equal("0.05", Rig.Text(parameter, "s_textBox"));
+            Assert.Equal("100", Rig.Text(parameter, "base_textbox"));
+            Assert.Equal("115200", Rig.Text(parameter, "cbxBaudRate"));
         }
     }
 
@@ -108,8 +103,8 @@ public class ParameterTests
             rig.Main.Read_04_command_60(96);
 
             Assert.Equal(new[] { "ZERO Calibration Complete" }, rig.Messages);
-            Assert.Equal("1234", Text(parameter, "base_textbox"));
-            Assert.Equal("0", Text(rig.Main, "reading_label"));
+            Assert.Equal("1234", Rig.Text(parameter, "base_textbox"));
+            Assert.Equal("0", Rig.Text(rig.Main, "reading_label"));
         }
     }
 
@@ -159,11 +154,11 @@ public class ParameterTests
             Assert.Equal(start, parameter.count);
             Rig.Pump(1100);
             Assert.InRange(parameter.count, start - 2, start - 1);
-            Assert.Equal(parameter.count.ToString(), Text(parameter, "label_cal"));
+            Assert.Equal(parameter.count.ToString(), Rig.Text(parameter, "label_cal"));
 
             parameter.count = 1;
             Rig.Pump(1100);
-            Assert.Equal("0", Text(parameter, "label_cal"));
+            Assert.Equal("0", Rig.Text(parameter, "label_cal"));
             Assert.True(button.Enabled);
             Assert.Empty(rig.Messages);
         }
@@ -180,8 +175,8 @@ public class ParameterTests
             Rig.Click(parameter, "button4");
             Rig.Click(parameter, "button3");
 
-            Assert.Equal("16", Text(parameter, "Device_ID_textbox"));
-            Assert.Equal("34", Text(parameter, "addr_textbox"));
+            Assert.Equal("16", Rig.Text(parameter, "Device_ID_textbox"));
+            Assert.Equal("34", Rig.Text(parameter, "addr_textbox"));
         }
     }
 }

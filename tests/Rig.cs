@@ -16,6 +16,7 @@ sealed class Rig : IDisposable
 {
     public readonly Main Main = new Main();
     public readonly List<string> Messages = new List<string>();
+    readonly List<Parameter> windows = new List<Parameter>();
     readonly System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
     Process socat, sensor;
     string dir;
@@ -66,6 +67,11 @@ sealed class Rig : IDisposable
         return (T)form.Controls.Find(name, true)[0];
     }
 
+    public static string Text(Form form, string name)
+    {
+        return Get<Control>(form, name).Text;
+    }
+
     public static void Click(Form form, string name)
     {
         Get<Button>(form, name).PerformClick();
@@ -86,6 +92,7 @@ sealed class Rig : IDisposable
     public Parameter OpenParameter()
     {
         Parameter parameter = new Parameter(Main);
+        windows.Add(parameter);
         parameter.Show();
         return parameter;
     }
@@ -93,6 +100,7 @@ sealed class Rig : IDisposable
     public void Dispose()
     {
         closer.Dispose();
+        windows.ForEach(window => window.Dispose());
         Main.sp.Close();
         Main.Dispose();
         if (sensor != null)
