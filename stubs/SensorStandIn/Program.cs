@@ -1,7 +1,8 @@
 // Stand-in for the gas sensor on the serial line, which these machines lack. It answers the
 // program's requests from a memory of bytes, one big-endian word every 2 bytes:
 //   mono SensorStandIn.exe DEVICE_END [ADDR=VALUE ...]
-// Each ADDR=VALUE (decimal or 0x hex) sets a word before the factory block is copied.
+// Each ADDR=VALUE (decimal or 0x hex) sets a word before the factory block is copied; bad=FUNC
+// spoils the CRC of every answer to that function code.
 using System;
 using System.IO.Ports;
 using System.Text;
@@ -13,6 +14,7 @@ namespace SensorStandIn
         // The sensor's raw signal; the live reading at 96 is this less the zero word at 50.
         const int RawSignal = 1234;
         static readonly Byte[] memory = new Byte[0x10000 + 512];
+        static int bad = -1;
 
         static int Word(int address)
         {
@@ -63,7 +65,8 @@ namespace SensorStandIn
             for (int i = 1; i < args.Length; i++)
             {
                 string[] pair = args[i].Split('=');
-                SetWord(Number(pair[0]), Number(pair[1]));
+                if (pair[0] == "bad") bad = Number(pair[1]);
+                else SetWord(Number(pair[0]), Number(pair[1]));
             }
             Array.Copy(memory, 0x20, memory, 0x1020, 0x34);
             // A newly written ID is answered to at the next start.
@@ -106,6 +109,7 @@ namespace SensorStandIn
                     Array.Copy(memory, 50, reply, 6, 2);
                 }
                 UInt16 crc = Crc(reply, length - 2);
+                if (request[2] == bad) crc ^= 0xFFFF;
                 reply[length - 2] = (Byte)crc;
                 reply[length - 1] = (Byte)(crc >> 8);
                 port.Write(reply, 0, length);
