@@ -335,9 +335,9 @@ namespace HelloWorld
             Byte readlengh = 1;
             Byte[] readout = new Byte[readlengh * 2 + 8];   //多读出8个字节
             Int16 writev;
-            // The cast drops any fraction, so 123.9 is sent as 123. The word goes out high byte
-            // first.
-            writev = (Int16)writevalue;
+            // The value is rounded, so 123.9 is sent as 124, and its low 16 bits are kept, so a
+            // packed ID of 128 or more goes out whole. The word goes out high byte first.
+            writev = (Int16)(Int32)Math.Round(writevalue);
 
             sendData[2] = 0x06;
             sendData[3] = (Byte)(address / 256);
@@ -422,26 +422,31 @@ namespace HelloWorld
         #endregion
         private void buttonwrite_Click(object sender, EventArgs e)
         {
-            para_sensity = Convert.ToDouble(s_textBox.Text) * 10000;
-            para_Address = Convert.ToByte(addr_textbox.Text);
-            para_device_ID = Convert.ToByte(Device_ID_textbox.Text);
-
-            para_base = Convert.ToDouble(base_textbox.Text);
-
-            para_baundrate = Convert.ToByte(cbxBaudRate.SelectedIndex.ToString());
-
-            // Register 42 holds the ID in the high byte and the address in the low byte, so ID 1
-            // and address 5 give 0x0105 (261).
-            UInt16 write_temp = (UInt16)(para_device_ID * 256 + para_Address);
             try
             {
+                para_sensity = Convert.ToDouble(s_textBox.Text) * 10000;
+                para_Address = Convert.ToByte(addr_textbox.Text);
+                para_device_ID = Convert.ToByte(Device_ID_textbox.Text);
 
-                Write_06_command(42, write_temp);
-                Write_06_command(48, para_sensity);
-                Write_06_command(50, para_base);
+                para_base = Convert.ToDouble(base_textbox.Text);
+
+                para_baundrate = Convert.ToByte(cbxBaudRate.SelectedIndex.ToString());
+
+                // Register 42 holds the ID in the high byte and the address in the low byte, so ID 1
+                // and address 5 give 0x0105 (261).
+                UInt16 write_temp = (UInt16)(para_device_ID * 256 + para_Address);
+
+                // All four writes are sent, and one that fails makes the whole write an error.
+                bool written = Write_06_command(42, write_temp);
+                written &= Write_06_command(48, para_sensity);
+                written &= Write_06_command(50, para_base);
                 // The baud list index is written back to the register it was read from.
-                Write_06_command(80, para_baundrate);
-                MessageBox.Show("Write Success", "");
+                written &= Write_06_command(80, para_baundrate);
+                if (written)
+                {
+                    MessageBox.Show("Write Success", "");
+                }
+                else MessageBox.Show("Write Error", "Error");
             }
             catch (Exception)
             {
@@ -624,9 +629,11 @@ namespace HelloWorld
             {
                 // Zero calibration sends register 0 with value 0. The reply's zero value is shown
                 // in base_textbox.
-                Deal_07_command(00, 0.0);
-
-                MessageBox.Show("ZERO Calibration Complete", "");
+                if (Deal_07_command(00, 0.0))
+                {
+                    MessageBox.Show("ZERO Calibration Complete", "");
+                }
+                else MessageBox.Show("ZERO Calibration Fail", "");
             }
             catch (Exception)
             {
@@ -674,7 +681,8 @@ namespace HelloWorld
             { MessageBox.Show("Please enter a number between 0~255", "Error"); }
             else { 
                 button2.Enabled = false; 
-
+                try
+                {
             // This overwrites the preset CRC bytes in sendData.
             crc = parent.MOD_CRC16(sendData, 8);
             sendData[8] = (Byte)crc;
@@ -698,6 +706,13 @@ namespace HelloWorld
                 if (parent.para_industry == 1)
                 { count = 60; }
             }
+            else button2.Enabled = true;
+                }
+                catch (Exception)
+                {
+                    button2.Enabled = true;
+                    MessageBox.Show("S Calibration Fail", "");
+                }
                 }
         }
         #endregion
@@ -711,23 +726,36 @@ namespace HelloWorld
         {
             // The same reads run at addresses offset by 0x1000, with the same reply parsing as the
             // normal block.
-            Read_04_command(0x1020);
-            Read_04_command_30(0x1030);
-            Read_04_command_40(0x1040);
-            Read_04_command_50(0x1050);
+            try
+            {
+                Read_04_command(0x1020);
+                Read_04_command_30(0x1030);
+                Read_04_command_40(0x1040);
+                Read_04_command_50(0x1050);
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("Read Error", "Error");
+            }
         }
 
         private void button4_Click(object sender, EventArgs e)
         {
-            para_Address = Convert.ToByte(addr_textbox.Text);
-            para_device_ID = Convert.ToByte(Device_ID_textbox.Text);
+            try
+            {
+                para_Address = Convert.ToByte(addr_textbox.Text);
+                para_device_ID = Convert.ToByte(Device_ID_textbox.Text);
 
-            UInt16 write_temp = (UInt16)(para_device_ID * 256 + para_Address);
-            // This overwrites the packed ID/address value, so 0x1022 is what gets written to
-            // register 0x102A.
-            write_temp = 0x1020 + 0x02;
-            Write_06_command(0x1020 + 0X0A, write_temp);
-            
+                UInt16 write_temp = (UInt16)(para_device_ID * 256 + para_Address);
+                // This overwrites the packed ID/address value, so 0x1022 is what gets written to
+                // register 0x102A.
+                write_temp = 0x1020 + 0x02;
+                Write_06_command(0x1020 + 0X0A, write_temp);
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("Write Error", "Error");
+            }
         }
 
         #region calibration 123

@@ -179,4 +179,41 @@ public class ParameterTests
             Assert.Equal("34", Rig.Text(parameter, "addr_textbox"));
         }
     }
+
+    [Theory]
+    [InlineData("bad=6", "0.05", "buttonwrite", "Write Error")]
+    [InlineData("46=2", "abc", "buttonwrite", "Write Error")]
+    [InlineData("bad=7", "0.05", "button1", "ZERO Calibration Fail")]
+    [InlineData("bad=9", "0.05", "button2", null)]
+    public void FailedExchangesAreNotShownAsSuccess(string sensor, string sensitivity, string button, string shown)
+    {
+        using (Rig rig = new Rig())
+        {
+            rig.Open("1", sensor);
+            Parameter parameter = rig.OpenParameter();
+            Rig.Get<TextBox>(parameter, "s_textBox").Text = sensitivity;
+
+            Rig.Click(parameter, button);
+
+            Assert.Equal(shown == null ? new string[0] : new[] { shown }, rig.Messages);
+            Assert.True(Rig.Get<Button>(parameter, "button2").Enabled);
+        }
+    }
+
+    [Theory]
+    [InlineData("button2", "S Calibration Fail")]
+    [InlineData("button3", "Read Error")]
+    [InlineData("button4", "Write Error")]
+    public void ButtonsWithNoOpenPortShowAnError(string button, string shown)
+    {
+        using (Rig rig = new Rig())
+        {
+            Parameter parameter = rig.OpenParameter();
+
+            Rig.Click(parameter, button);
+
+            Assert.Equal(new[] { "COM PORT open error", shown }, rig.Messages);
+            Assert.True(Rig.Get<Button>(parameter, "button2").Enabled);
+        }
+    }
 }
