@@ -4,6 +4,15 @@ using Xunit;
 
 public class ParameterTests
 {
+    static void AssertShown(Parameter parameter, string id, string address, string sensitivity, string zero, string baud)
+    {
+        Assert.Equal(id, Rig.Text(parameter, "Device_ID_textbox"));
+        Assert.Equal(address, Rig.Text(parameter, "addr_textbox"));
+        Assert.Equal(sensitivity, Rig.Text(parameter, "s_textBox"));
+        Assert.Equal(zero, Rig.Text(parameter, "base_textbox"));
+        Assert.Equal(baud, Rig.Text(parameter, "cbxBaudRate"));
+    }
+
     [Theory]
     [InlineData("46=9", "H2S")]
     [InlineData("46=41", "xx")]
@@ -18,11 +27,7 @@ public class ParameterTests
             Assert.Equal(shown, Rig.Text(parameter, "type_lable"));
             Assert.Equal("GS-2026-0042", Rig.Text(parameter, "SN_label").TrimEnd('\0'));
             Assert.Equal("2.10", Rig.Text(parameter, "FW_label"));
-            Assert.Equal("9600", Rig.Text(parameter, "cbxBaudRate"));
-            Assert.Equal("33", Rig.Text(parameter, "addr_textbox"));
-            Assert.Equal("1", Rig.Text(parameter, "Device_ID_textbox"));
-            Assert.Equal("0.05", Rig.Text(parameter, "s_textBox"));
-            Assert.Equal("77", Rig.Text(parameter, "base_textbox"));
+            AssertShown(parameter, "1", "33", "0.05", "77", "9600");
         }
     }
 
@@ -64,11 +69,7 @@ public class ParameterTests
             Parameter parameter = rig.OpenParameter();
 
             Assert.Equal(new[] { "Write Success" }, rig.Messages);
-            Assert.Equal("9", Rig.Text(parameter, "Device_ID_textbox"));
-            Assert.Equal("40", Rig.Text(parameter, "addr_textbox"));
-            Assert.Equal("0.07", Rig.Text(parameter, "s_textBox"));
-            Assert.Equal("55", Rig.Text(parameter, "base_textbox"));
-            Assert.Equal("19200", Rig.Text(parameter, "cbxBaudRate"));
+            AssertShown(parameter, "9", "40", "0.07", "55", "19200");
         }
     }
 
@@ -83,11 +84,7 @@ public class ParameterTests
 
             Rig.Click(parameter, "button3");
 
-            Assert.Equal("1", Rig.Text(parameter, "Device_ID_textbox"));
-            Assert.Equal("5", Rig.Text(parameter, "addr_textbox"));
-            Assert.Equal("0.05", Rig.Text(parameter, "s_textBox"));
-            Assert.Equal("100", Rig.Text(parameter, "base_textbox"));
-            Assert.Equal("115200", Rig.Text(parameter, "cbxBaudRate"));
+            AssertShown(parameter, "1", "5", "0.05", "100", "115200");
         }
     }
 
