@@ -62,7 +62,7 @@ namespace HelloWorld
             Byte[] readout = new Byte[readlengh * 2 + 8];   //多读出8个字节
             sendData[3] = (Byte)(address / 256);
             sendData[4] = (Byte)(address);
-            sendData[5] = (Byte)(readlengh);
+            sendData[5] = readlengh;
 
             crc = MOD_CRC16(sendData, 8);
             sendData[8] = (Byte)crc;

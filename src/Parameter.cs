@@ -104,7 +104,7 @@ namespace HelloWorld
             sendData[2] = 0x04;
             sendData[3] = (Byte)(address / 256);
             sendData[4] = (Byte)(address);
-            sendData[5] = (Byte)(readlengh);
+            sendData[5] = readlengh;
 
             crc = parent.MOD_CRC16(sendData, 8);
             sendData[8] = (Byte)crc;
@@ -163,7 +163,7 @@ namespace HelloWorld
             sendData[2] = 0x04;
             sendData[3] = (Byte)(address / 256);
             sendData[4] = (Byte)(address);
-            sendData[5] = (Byte)(readlengh);
+            sendData[5] = readlengh;
 
             crc = parent.MOD_CRC16(sendData, 8);
             sendData[8] = (Byte)crc;
@@ -210,7 +210,7 @@ namespace HelloWorld
             sendData[2] = 0x04;
             sendData[3] = (Byte)(address / 256);
             sendData[4] = (Byte)(address);
-            sendData[5] = (Byte)(readlengh);
+            sendData[5] = readlengh;
 
             crc = parent.MOD_CRC16(sendData, 8);
             sendData[8] = (Byte)crc;
@@ -255,7 +255,7 @@ namespace HelloWorld
             sendData[2] = 0x04;
             sendData[3] = (Byte)(address / 256);
             sendData[4] = (Byte)(address);
-            sendData[5] = (Byte)(readlengh);
+            sendData[5] = readlengh;
 
             crc = parent.MOD_CRC16(sendData, 8);
             sendData[8] = (Byte)crc;
@@ -300,7 +300,7 @@ namespace HelloWorld
             sendData[2] = 0x04;
             sendData[3] = (Byte)(address / 256);
             sendData[4] = (Byte)(address);
-            sendData[5] = (Byte)(readlengh);
+            sendData[5] = readlengh;
 
             crc = parent.MOD_CRC16(sendData, 8);
             sendData[8] = (Byte)crc;
@@ -342,7 +342,7 @@ namespace HelloWorld
             sendData[2] = 0x06;
             sendData[3] = (Byte)(address / 256);
             sendData[4] = (Byte)(address);
-            sendData[5] = (Byte)(readlengh);
+            sendData[5] = readlengh;
             sendData[6] = (Byte)(writev >> 8);
             sendData[7] = (Byte)(writev);
             crc = parent.MOD_CRC16(sendData, 8);
@@ -388,7 +388,7 @@ namespace HelloWorld
             sendData[2] = 0x07;
             sendData[3] = (Byte)(address / 256);
             sendData[4] = (Byte)(address);
-            sendData[5] = (Byte)(readlengh);
+            sendData[5] = readlengh;
             sendData[6] = (Byte)(writev >> 8);
             sendData[7] = (Byte)(writev);
             crc = parent.MOD_CRC16(sendData, 8);
