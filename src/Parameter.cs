@@ -430,7 +430,7 @@ namespace HelloWorld
 
                 para_base = Convert.ToDouble(base_textbox.Text);
 
-                para_baundrate = Convert.ToByte(cbxBaudRate.SelectedIndex.ToString());
+                para_baundrate = Convert.ToByte(cbxBaudRate.SelectedIndex);
 
                 // Register 42 holds the ID in the high byte and the address in the low byte, so ID 1
                 // and address 5 give 0x0105 (261).
@@ -692,7 +692,7 @@ namespace HelloWorld
             System.Threading.Thread.Sleep(200);
             // The calibration reply is 6 bytes long, and its CRC is checked the same way as for
             // reads.
-            parent.sp.Read(readout, 0, 6);  //读出结果
+            parent.sp.Read(readout, 0, readout.Length);  //读出结果
 
             if (parent.MOD_CRC16(readout, (UInt32)readout.Length) == 0)
             { this.caltimer.Enabled = true;   //Calibration  倒数计时启动              
